@@ -27,7 +27,7 @@ namespace caltevia.Common.WindowsForms.Threading
             timer.Stop();
         }
 
-        private void OnTimeEvent(Object o, EventArgs q)
+        private void OnTimeEvent(Object sender, EventArgs e)
         {
             OnDelayElapsed();
         }
